@@ -430,7 +430,7 @@ namespace Braterel.Media
 
             NetworkEvent evt = new NetworkEvent();
             // mNetwork is rechecked on each pass because event handlers run in between.
-            while (mNetwork != null && mNetwork.Dequeue(ref evt))
+            while (mNetwork != null && mNetwork.Dequeue(out evt))
             {
                 HandleNetworkEvent(evt);
             }

@@ -33,7 +33,8 @@ namespace Braterel.Media
         ListeningFailed,
         ConfigurationComplete,
         ConfigurationFailed,
-        DataMessage
+        DataMessage,
+        AudioFrame
     }
 
     /// <summary>
