@@ -1,0 +1,8 @@
+namespace WebRtcCSharp {
+
+public enum RefCountReleaseStatus {
+  kDroppedLastRef,
+  kOtherRefsRemained
+}
+
+}

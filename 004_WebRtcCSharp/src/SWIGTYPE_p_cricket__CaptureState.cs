@@ -1,0 +1,25 @@
+namespace WebRtcCSharp {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque pointer wrapper. futureUse is ignored, and it never frees the pointer.
+/// </summary>
+public class SWIGTYPE_p_cricket__CaptureState {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_cricket__CaptureState(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_cricket__CaptureState() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_cricket__CaptureState obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,8 @@
+namespace WebRtcCSharp {
+
+public enum SdpSemantics {
+  kPlanB,
+  kUnifiedPlan
+}
+
+}
