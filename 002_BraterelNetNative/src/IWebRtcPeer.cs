@@ -8,9 +8,9 @@ namespace Braterel.Net.Native
     public interface IWebRtcPeer
     {
         /// <summary>
-        /// State type is nested in AWebRtcPeer, so implementers depend on that class.
+        /// The same state type as IInternalPeer's.
         /// </summary>
-        AWebRtcPeer.PeerConnectionState ConnectionState { get; }
+        PeerConnectionState ConnectionState { get; }
 
 
         /// <summary>

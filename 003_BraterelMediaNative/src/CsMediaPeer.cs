@@ -9,9 +9,9 @@ namespace Braterel.Media.Native
     /// <summary>
     /// Media peer that polls frames from the remote stream instead of receiving callbacks.
     /// </summary>
-    public class CsMediaPeer : CsDataPeer, IMediaPeer
+    public class CsMediaPeer : InternalDataPeer, IMediaPeer
     {
-        RawFrame mBuffer;
+        BufferedFrame mBuffer;
 
         public CsMediaPeer(ConnectionId peerId, IceServer[] urls, NativeWebRtcNetworkFactory factory) :
             base(peerId, urls ,factory)
@@ -103,7 +103,7 @@ namespace Braterel.Media.Native
 
         #endregion
 
-        public static void FrameToBuffer(PollingMediaStreamRef stream, ref RawFrame buffer)
+        public static void FrameToBuffer(PollingMediaStreamRef stream, ref BufferedFrame buffer)
         {
             // Data is requested as ABGR, but the size is calculated for ARGB; both are 32 bits per
             // pixel, so the byte count matches.
@@ -116,12 +116,12 @@ namespace Braterel.Media.Native
                 fetchFormat = VideoType.kARGB;
 
             var pixelsNeeded = stream.CalculateByteSize(fetchFormat);
-            // Reallocates only when size or byte length changes; otherwise the caller's RawFrame
+            // Reallocates only when size or byte length changes; otherwise the caller's BufferedFrame
             // is refilled in place.
             if (buffer == null || buffer.Width != w || buffer.Height != h || buffer.Buffer == null || buffer.Buffer.Length != pixelsNeeded)
             {
                 byte[] buf = new byte[pixelsNeeded];
-                buffer = new RawFrame(buf, w, h, stream.GetRotation());
+                buffer = new BufferedFrame(buf, w, h, FramePixelFormat.ABGR, stream.GetRotation(), true);
             }
             buffer.Rotation = stream.GetRotation();
             stream.GetImageData(webrtcFormat, buffer.Buffer, (uint)buffer.Buffer.Length);

@@ -18,7 +18,7 @@ namespace Braterel.Media.Native
         /// <summary>
         /// Received frame data. Will be reused
         /// </summary>
-        RawFrame mBuffer;
+        BufferedFrame mBuffer;
 
 
         #region ICsMeidaStreamImplementation
@@ -144,11 +144,20 @@ namespace Braterel.Media.Native
 
                     // Each option is set only if given, so unset ones keep the native default.
                     if (nativeConfig.AudioOptions.echo_cancellation != null)
-                        options.echo_cancellation = new Optional_bool(nativeConfig.AudioOptions.echo_cancellation.Value);
+                    {
+                        options.echo_cancellation = nativeConfig.AudioOptions.echo_cancellation.Value;
+                        options.echo_cancellation_set = true;
+                    }
                     if (nativeConfig.AudioOptions.extended_filter_aec != null)
-                        options.extended_filter_aec = new Optional_bool(nativeConfig.AudioOptions.extended_filter_aec.Value);
+                    {
+                        options.extended_filter_aec = nativeConfig.AudioOptions.extended_filter_aec.Value;
+                        options.extended_filter_aec_set = true;
+                    }
                     if (nativeConfig.AudioOptions.delay_agnostic_aec != null)
-                        options.delay_agnostic_aec = new Optional_bool(nativeConfig.AudioOptions.delay_agnostic_aec.Value);
+                    {
+                        options.delay_agnostic_aec = nativeConfig.AudioOptions.delay_agnostic_aec.Value;
+                        options.delay_agnostic_aec_set = true;
+                    }
                 }
             }
 

@@ -38,7 +38,7 @@ namespace Braterel.Media.Native
 		public int Height { get { return mHeight; } }
 		public int Width { get { return mWidth; } }
 		public bool IsTopRowFirst { get { return true; } }
-		public FramePixelFormat Format { get { return FramePixelFormat.I420_Planar; } }
+		public FramePixelFormat Format { get { return FramePixelFormat.I420p; } }
 		public int Rotation { get { return mRotation; } }
 
 		/// <summary>

@@ -6,7 +6,7 @@ namespace Braterel.Media.Native
     /// Media enabled peer. Can add and remove media streams and
     /// also can extract raw frame data from the remote end.
     /// </summary>
-    public interface IMediaPeer : ICsDataPeer
+    public interface IMediaPeer : IDataPeer
     {
         /// <summary>
         /// Adds a local stream that will be transmited to the other peer.

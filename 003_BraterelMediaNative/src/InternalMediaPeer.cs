@@ -96,7 +96,7 @@ namespace Braterel.Media.Native
 			}
 
 			//If the default Buffered frame is used create and return a new buffered frame
-			if(mConfig.Format == FramePixelFormat.I420_Planar)
+			if(mConfig.Format == FramePixelFormat.I420p)
 			{
 				//Direct
 				return FrameToi420Buffer(remote);

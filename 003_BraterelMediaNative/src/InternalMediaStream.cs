@@ -46,7 +46,8 @@ namespace Braterel.Media.Native
 			//Create a polling media stream. This stream will create a video and audio input
 			//based on the given configuration.
 			mStream = factory.NativeFactory.CreatePollingMediaStream(constraints, options);
-			if (mStream == null)
+			//an empty ref means no stream, e.g. the video device does not exist
+			if (mStream == null || mStream.get() == null)
 			{
 				SLog.LW("CreatePollingMediaStream failed with the given options");
 				return false;
@@ -118,7 +119,7 @@ namespace Braterel.Media.Native
 				InternalMediaPeer.FrameToBuffer(mStream, ref mBuffer);
 				return mBuffer;
 			}
-			else if(mConfig.Format == FramePixelFormat.I420_Planar)
+			else if(mConfig.Format == FramePixelFormat.I420p)
 			{
 				//Direct
 				return InternalMediaPeer.FrameToi420Buffer(mStream);

@@ -38,7 +38,7 @@ namespace Braterel.Media.Native
 			mCallFactory = factory;
 
 			//Ready for configuration calls
-			mConfigurationState = MediaConfigurationState.WaitingForCall;
+			mConfigurationState = MediaConfigurationState.NoConfiguration;
 		}
 
 		/// <summary>
@@ -52,7 +52,7 @@ namespace Braterel.Media.Native
 			
 			mConfig = config;
 
-			mConfigurationState = MediaConfigurationState.Testing;
+			mConfigurationState = MediaConfigurationState.InProgress;
 
 			//Remove the previous local media stream
 			if(mLocalMediaStream != null)
@@ -192,7 +192,7 @@ namespace Braterel.Media.Native
 		public void ResetConfiguration()
 		{
 			mConfigurationError = null;
-			mConfigurationState = MediaConfigurationState.WaitingForCall;
+			mConfigurationState = MediaConfigurationState.NoConfiguration;
 		}
 
 		protected override IDataPeer CreatePeer(ConnectionId peerId, IceServer[] urls, NativeWebRtcNetworkFactory factory)

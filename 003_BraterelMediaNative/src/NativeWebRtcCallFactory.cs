@@ -111,7 +111,7 @@ namespace Braterel.Media.Native
         /// <summary>
         /// Returns null if the native factory could not create the stream.
         /// </summary>
-        public virtual ICsMediaStream CreateStream(MediaConstraints constraints)
+        public virtual Braterel.Dwrtc.ICsMediaStream CreateStream(MediaConstraints constraints)
         {
             var psr =  mNetworkFactory.NativeFactory.CreatePollingMediaStream(constraints);
             if(psr != null)

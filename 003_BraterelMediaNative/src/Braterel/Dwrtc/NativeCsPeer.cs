@@ -119,7 +119,7 @@ namespace Braterel.Dwrtc
 				{
 					// Data channel events always use the NewDataChannel type, whatever native type
 					// was reported.
-					csev = new CsPeerEventDataChannelArgs(CsPeerEventType.NewDataChannel, ev.GetDataChannel());
+					csev = new CsPeerEventDataChannelArgs(CsPeerEventType.DataChannel, ev.GetDataChannel());
 				}
 				else
 				{
