@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Text;
 using Braterel.Media;
 using Braterel.Media.Native;
@@ -97,7 +96,7 @@ namespace Braterel.Tests
                 var data = listener.Find<DataMessageEventArgs>(CallEventType.DataMessage);
                 Assert.Equal(new byte[] { 1, 2, 3 }, data.Content);
                 Assert.False(data.Reliable);
-                Assert.Single(listener.Events.Where(e => e.Type == CallEventType.DataMessage));
+                Assert.Single(listener.Events, e => e.Type == CallEventType.DataMessage);
             }
         }
 
