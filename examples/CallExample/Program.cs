@@ -94,7 +94,7 @@ if (role == "call") calls["call"].Call(address);
 byte[] picture = new byte[Width * Height * 4];
 var clock = Stopwatch.StartNew();
 bool hungUp = false, reported = false;
-for (int loop = 0; clock.Elapsed < TimeSpan.FromSeconds(role == null ? 10 : 60) && !ended; loop++)
+for (int loop = 0; clock.Elapsed < TimeSpan.FromSeconds(role == null ? 10 : 60) && !ended && calls.Count > 0; loop++)
 {
     for (int i = 0; i < picture.Length; i += 4)
     {
@@ -118,7 +118,7 @@ for (int loop = 0; clock.Elapsed < TimeSpan.FromSeconds(role == null ? 10 : 60) 
             Console.WriteLine($", after SetMute(true) {call.IsMute()}");
         }
     }
-    if (reported && !hungUp && calls.Count == 2 && clock.Elapsed > TimeSpan.FromSeconds(2))
+    if (reported && !hungUp && calls.ContainsKey("call") && clock.Elapsed > TimeSpan.FromSeconds(2))
     {
         hungUp = true;
         Console.WriteLine("[call] hangs up");
@@ -128,4 +128,4 @@ for (int loop = 0; clock.Elapsed < TimeSpan.FromSeconds(role == null ? 10 : 60) 
     Thread.Sleep(20);
 }
 factory.Dispose();
-Console.WriteLine(ended ? "Done." : "Time is up.");
+Console.WriteLine(ended || hungUp ? "Done." : "Time is up.");
