@@ -93,9 +93,12 @@ namespace Braterel.Net.Native
             }
         }
 
+        /// <summary>
+        /// A connected peer whose streams changed offers again: it then has signaling messages.
+        /// </summary>
         public bool WasRenegotiationRequested
         {
-            get { return false; }
+            get { return mSignalingState == PeerSignalingState.Successful && mPeer != null && mPeer.HasSignalingMessage(); }
         }
 
         /// <summary>

@@ -195,6 +195,11 @@ namespace Braterel.Net.Native
             foreach (var peer in new List<IDataPeer>(mIdToConnection.Values))
             {
                 peer.Update();
+                // With KeepSignalingAlive a connected peer signals again over its kept connection
+                if (peer.WasRenegotiationRequested && !peer.SignalingInfo.SignalingConnected)
+                {
+                    SLog.LW("Renegotiation of " + peer.ConnectionId + " needs KeepSignalingAlive", LOGTAG);
+                }
                 RelaySignalingMessages(peer);
                 NetworkEvent evt;
                 while (peer.DequeueEvent(out evt))

@@ -114,7 +114,7 @@ namespace Braterel.Media.Native
         public virtual Braterel.Dwrtc.ICsMediaStream CreateStream(MediaConstraints constraints)
         {
             var psr =  mNetworkFactory.NativeFactory.CreatePollingMediaStream(constraints);
-            if(psr != null)
+            if(psr != null && psr.get() != null)
             {
                 var foo =  new NativeCsMediaStream(psr);
                 return foo;
@@ -125,6 +125,7 @@ namespace Braterel.Media.Native
         public virtual void AddVideoCapturerFactory(HLVideoCapturerFactory factory)
         {
             mNetworkFactory.NativeFactory.AddVideoCaptureFactory(factory);
+            mVideoFactories.Add(factory);
         }
 
          /// <summary>

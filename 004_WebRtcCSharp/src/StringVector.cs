@@ -16,6 +16,9 @@ public class StringVector : IDisposable, System.Collections.Generic.IEnumerable<
     swigCPtr = new HandleRef(this, cPtr);
   }
 
+  public StringVector() : this(WebRtcSwigPINVOKE.new_StringVector__SWIG_0(), true) {
+  }
+
   internal static HandleRef getCPtr(StringVector obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }

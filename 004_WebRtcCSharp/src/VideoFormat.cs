@@ -15,6 +15,23 @@ public class VideoFormat : IDisposable {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
+  /// <summary>
+  /// The size fields are those of the native base VideoFormatPod, whose pointer is the VideoFormat's own.
+  /// </summary>
+  public int width {
+    get {
+      int ret = WebRtcSwigPINVOKE.VideoFormatPod_width_get(swigCPtr);
+      return ret;
+    } 
+  }
+
+  public int height {
+    get {
+      int ret = WebRtcSwigPINVOKE.VideoFormatPod_height_get(swigCPtr);
+      return ret;
+    } 
+  }
+
   internal static HandleRef getCPtr(VideoFormat obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }

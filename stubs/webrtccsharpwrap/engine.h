@@ -38,6 +38,7 @@ struct Stream {
   std::string device;                // video device of a local stream
   std::shared_ptr<Frame> latest;     // newest picture, read by the peers that send this stream
   uint64_t seq = 0;                  // counts pictures, so each peer sends each one once
+  std::shared_ptr<void> source;      // a capturer's hold, which stops the capturer when it ends
   // Handed out to the application: HasFrame reports each new picture once and makes it current;
   // the getters describe `current` until FreeCurrent or the next HasFrame that reports one.
   std::shared_ptr<Frame> current, next;
@@ -61,13 +62,21 @@ struct VideoInput {
                    int rotation, bool firstRowIsBottom);
 };
 
+struct CapturerFactory;  // capturer.cpp: a video source of the application
+
 struct Factory {
   bool initialized = false, speakerMute = false, loudspeaker = false;
   std::shared_ptr<VideoInput> videoInput = std::make_shared<VideoInput>();
+  std::vector<std::shared_ptr<CapturerFactory>> capturerFactories;
 
   std::vector<std::string> VideoDevices() const;
   // Null when video is asked for and the device (or, without a name, any device) does not exist.
-  std::shared_ptr<Stream> CreateStream(bool audio, bool video, const std::string& device);
+  std::shared_ptr<Stream> CreateStream(bool audio, bool video, const std::string& device,
+                                       int width = 0, int height = 0);
+  // capturer.cpp: the capturer factories' devices; Capture opens `s` on one of them and starts
+  // its capturer at width x height (false if no factory lists it or it does not start).
+  void CapturerDevices(std::vector<std::string>& names) const;
+  bool Capture(const std::shared_ptr<Stream>& s, const std::string& device, int width, int height);
 };
 
 struct DataChannel { int id; std::string label; bool reliable; };
@@ -84,8 +93,10 @@ class Peer {
   std::deque<std::string> errors;                          // signaling errors
   std::deque<std::pair<int, std::vector<uint8_t>>> received;  // data channel messages
   std::shared_ptr<Stream> remote;                          // null until the other side sends media
+  bool renegotiationNeeded = false;  // local streams changed while connected: offer again
 
-  // Offering side: listens on a free port and returns the offer's sdp.
+  // Offering side: listens on a free port and returns the offer's sdp. Connected peers offer
+  // again (renegotiation): the descriptions then tell what each side sends.
   bool CreateOffer(std::string& sdp);
   // Keeps an offer (its port) or checks an answer. False and an error for a bad description.
   bool SetRemoteDescription(const std::string& type, const std::string& sdp);
@@ -120,11 +131,22 @@ class Peer {
   void FlushOut();
   void SendChannels(const std::vector<DataChannel>& list);
   void SendTracks();
+  void SetRemoteTracks(bool audio, bool video);
+  void SetRemoteTracks(const std::string& sdp);
   void Handle(uint8_t type, const std::string& p);
 };
 
 // Session descriptions as JSON strings: {"type":"offer","sdp":"..."}.
 std::string SessionToJson(const std::string& type, const std::string& sdp);
 bool JsonField(const std::string& json, const std::string& key, std::string& value);
+
+// A handle of the binding's `XRef` classes: a heap-held shared reference (get() gives the raw X*,
+// null for an empty ref).
+template <class T>
+struct Ref { std::shared_ptr<T> p; };
+template <class T>
+T* Get(void* h) { return h ? static_cast<Ref<T>*>(h)->p.get() : nullptr; }
+template <class T>
+void* NewRef(std::shared_ptr<T> p) { return new Ref<T>{std::move(p)}; }
 
 }  // namespace wrap

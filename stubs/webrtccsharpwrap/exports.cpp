@@ -13,15 +13,6 @@ using namespace wrap;
 
 namespace {
 
-template <class T>
-struct Ref { std::shared_ptr<T> p; };
-
-template <class T>
-T* Get(void* h) { return h ? static_cast<Ref<T>*>(h)->p.get() : nullptr; }
-
-template <class T>
-void* NewRef(std::shared_ptr<T> p) { return new Ref<T>{std::move(p)}; }
-
 char* Out(const std::string& s) { return strdup(s.c_str()); }
 std::string In(const char* s) { return s ? s : ""; }
 
@@ -38,7 +29,7 @@ struct PollingPeer : Peer {
   }
   void Answer() {
     std::string sdp;
-    if (answered) return;
+    if (answered && state != Connected) return;
     answered = true;
     if (CreateAnswer(sdp)) messages.push_back(SessionToJson("answer", sdp));
   }
@@ -123,7 +114,8 @@ EXPORT void* CSharp_RTCPeerConnectionFactoryRef_CreatePollingPeer(void* h, void*
 EXPORT void* CSharp_RTCPeerConnectionFactoryRef_CreatePollingMediaStream__SWIG_1(void* h, void* c,
                                                                                  void* options) {
   auto mc = (MediaConstraints*)c;
-  return NewRef(Get<Factory>(h)->CreateStream(mc->audio, mc->video, mc->videoDeviceName));
+  return NewRef(Get<Factory>(h)->CreateStream(mc->audio, mc->video, mc->videoDeviceName,
+                                              mc->idealWidth, mc->idealHeight));
 }
 EXPORT void* CSharp_RTCPeerConnectionFactoryRef_CreatePollingMediaStream__SWIG_0(void* h, void* c) {
   return CSharp_RTCPeerConnectionFactoryRef_CreatePollingMediaStream__SWIG_1(h, c, nullptr);
@@ -214,7 +206,10 @@ EXPORT const void* CSharp_PollingMediaStreamRef_GetI420Ptr(void* h) {
 EXPORT void CSharp_delete_PollingPeerRef(void* h) { delete (Ref<PollingPeer>*)h; }
 EXPORT void* CSharp_PollingPeerRef_get(void* h) { return Get<PollingPeer>(h); }
 EXPORT void* CSharp_PollingPeer_SWIGUpcast(void* p) { return p; }
-EXPORT void CSharp_PollingPeerRef_Update(void* h) { PEER->Pump(true); }
+EXPORT void CSharp_PollingPeerRef_Update(void* h) {
+  PEER->Pump(true);
+  if (PEER->renegotiationNeeded) PEER->Offer();  // its streams changed: it asks to signal again
+}
 EXPORT void CSharp_PollingPeerRef_Flush(void* h) { PEER->Pump(false); }
 EXPORT int CSharp_PollingPeerRef_GetConnectionState(void* h) { return PEER->state; }
 EXPORT int CSharp_PollingPeerRef_HasSignalingMessage(void* h) { return !PEER->messages.empty(); }

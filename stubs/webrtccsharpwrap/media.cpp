@@ -159,14 +159,18 @@ bool VideoInput::UpdateFrame(const std::string& name, const uint8_t* p, int len,
 std::vector<std::string> Factory::VideoDevices() const {
   std::vector<std::string> names;
   for (auto& d : videoInput->devices) names.push_back(d.name);
+  CapturerDevices(names);
   return names;
 }
 
-std::shared_ptr<Stream> Factory::CreateStream(bool audio, bool video, const std::string& device) {
+std::shared_ptr<Stream> Factory::CreateStream(bool audio, bool video, const std::string& device,
+                                              int width, int height) {
   auto s = std::make_shared<Stream>();
   s->hasAudio = audio;
   if (video) {
     auto& devs = videoInput->devices;
+    if (!device.empty() && !videoInput->Has(device))
+      return Capture(s, device, width, height) ? s : nullptr;
     if (device.empty() ? devs.empty() : !videoInput->Has(device)) return nullptr;
     s->device = device.empty() ? devs.front().name : device;
     s->hasVideo = true;

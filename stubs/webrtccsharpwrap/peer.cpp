@@ -47,6 +47,11 @@ std::string Peer::Sdp(int port) const {
 }
 
 bool Peer::CreateOffer(std::string& sdp) {
+  if (state == Connected) {
+    renegotiationNeeded = false;
+    sdp = Sdp(0);
+    return true;
+  }
   if (state != Initialized || offered) {
     errors.push_back("CreateOffer: the peer has already negotiated");
     return false;
@@ -69,6 +74,10 @@ bool Peer::CreateOffer(std::string& sdp) {
 }
 
 bool Peer::SetRemoteDescription(const std::string& type, const std::string& sdp) {
+  if (state == Connected && (type == "offer" || type == "answer")) {
+    SetRemoteTracks(sdp);
+    return true;
+  }
   if (type == "offer") {
     size_t at = sdp.find("a=tcp-port:");
     int port = at == std::string::npos ? 0 : atoi(sdp.c_str() + at + 11);
@@ -85,6 +94,10 @@ bool Peer::SetRemoteDescription(const std::string& type, const std::string& sdp)
 }
 
 bool Peer::CreateAnswer(std::string& sdp) {
+  if (state == Connected) {
+    sdp = Sdp(0);
+    return true;
+  }
   if (state != Initialized || remotePort == 0) {
     errors.push_back("CreateAnswer: no remote offer");
     return false;
@@ -212,6 +225,23 @@ void Peer::SendTracks() {
   Write(kTracks, std::string{(char)audio, (char)video});
 }
 
+void Peer::SetRemoteTracks(bool audio, bool video) {
+  if (!audio && !video) {
+    remote.reset();
+  } else {
+    if (!remote) remote = std::make_shared<Stream>();
+    remote->hasAudio = audio;
+    remote->hasVideo = video;
+  }
+}
+
+// The a=send line of a description names what its side sends.
+void Peer::SetRemoteTracks(const std::string& sdp) {
+  size_t at = sdp.find("a=send:");
+  std::string line = at == std::string::npos ? "" : sdp.substr(at, sdp.find('\r', at) - at);
+  SetRemoteTracks(line.find(" audio") != std::string::npos, line.find(" video") != std::string::npos);
+}
+
 void Peer::Handle(uint8_t type, const std::string& p) {
   if (type == kChannels) {  // the other side's channels: known by id on both sides
     for (size_t at = 0; at + 12 <= p.size();) {
@@ -225,13 +255,7 @@ void Peer::Handle(uint8_t type, const std::string& p) {
     }
     if (state == Connecting) state = Connected;
   } else if (type == kTracks && p.size() >= 2) {
-    if (!p[0] && !p[1]) {
-      remote.reset();
-    } else {
-      if (!remote) remote = std::make_shared<Stream>();
-      remote->hasAudio = p[0] != 0;
-      remote->hasVideo = p[1] != 0;
-    }
+    SetRemoteTracks(p[0] != 0, p[1] != 0);
   } else if (type == kData && p.size() >= 4) {
     received.emplace_back(GetInt(p, 0), std::vector<uint8_t>(p.begin() + 4, p.end()));
   } else if (type == kPicture && p.size() >= 16) {
@@ -294,14 +318,14 @@ void Peer::AddLocalStream(std::shared_ptr<Stream> s) {
   for (auto& l : locals)
     if (l.s == s) return;
   if (s) locals.push_back({s, 0});
-  if (Up()) SendTracks();
+  if (Up()) renegotiationNeeded = true;
 }
 
 void Peer::RemoveLocalStream(Stream* s) {
   locals.erase(std::remove_if(locals.begin(), locals.end(),
                               [&](const Local& l) { return l.s.get() == s; }),
                locals.end());
-  if (Up()) SendTracks();
+  if (Up()) renegotiationNeeded = true;
 }
 
 static std::string Escape(const std::string& s) {
