@@ -139,13 +139,26 @@ namespace Braterel.Net.Native
 
         private void SignalingFailed(IDataPeer peer)
         {
-            mInSignaling.Remove(peer.ConnectionId);
+            RemovePeer(mInSignaling, peer, NetEventType.ConnectionFailed);
+        }
+
+        private void RemoveConnected(IDataPeer peer)
+        {
+            RemovePeer(mIdToConnection, peer, NetEventType.Disconnected);
+        }
+
+        /// <summary>
+        /// Closes the peer and its signaling connection and reports it with the given event.
+        /// </summary>
+        private void RemovePeer(Dictionary<ConnectionId, IDataPeer> list, IDataPeer peer, NetEventType type)
+        {
+            list.Remove(peer.ConnectionId);
             if (peer.SignalingInfo.SignalingConnected)
             {
                 mSignalingNetwork.Disconnect(peer.SignalingInfo.SignalingConnectionId);
             }
             peer.Dispose();
-            mEvents.Enqueue(new NetworkEvent(NetEventType.ConnectionFailed, peer.ConnectionId, null));
+            mEvents.Enqueue(new NetworkEvent(type, peer.ConnectionId, null));
         }
 
         /// <summary>
@@ -211,17 +224,6 @@ namespace Braterel.Net.Native
                     RemoveConnected(peer);
                 }
             }
-        }
-
-        private void RemoveConnected(IDataPeer peer)
-        {
-            mIdToConnection.Remove(peer.ConnectionId);
-            if (peer.SignalingInfo.SignalingConnected)
-            {
-                mSignalingNetwork.Disconnect(peer.SignalingInfo.SignalingConnectionId);
-            }
-            peer.Dispose();
-            mEvents.Enqueue(new NetworkEvent(NetEventType.Disconnected, peer.ConnectionId, null));
         }
 
         public void Update()
