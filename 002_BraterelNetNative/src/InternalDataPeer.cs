@@ -39,10 +39,7 @@ namespace Braterel.Net.Native
         public InternalDataPeer(ConnectionId peerId, IceServer[] urls, NativeWebRtcNetworkFactory factory)
         {
             mConnectionId = peerId;
-            lock (sRandom)
-            {
-                mLocalId = sRandom.Next();
-            }
+            mLocalId = NextRandom();
             using (var config = new PeerConnectionInterface.RTCConfiguration())
             {
                 foreach (var server in urls)
@@ -57,6 +54,14 @@ namespace Braterel.Net.Native
                     config.servers.Add(native);
                 }
                 mPeer = factory.NativeFactory.CreatePollingPeer(config);
+            }
+        }
+
+        private static int NextRandom()
+        {
+            lock (sRandom)
+            {
+                return sRandom.Next();
             }
         }
 
@@ -145,7 +150,7 @@ namespace Braterel.Net.Native
                     if (remoteId == mLocalId)
                     {
                         //same number on both sides: both pick a new one
-                        mLocalId = sRandom.Next();
+                        mLocalId = NextRandom();
                         mSignalingMessages.Enqueue(NEGOTIATION_PREFIX + mLocalId);
                     }
                     else if (mLocalId > remoteId)

@@ -23,12 +23,12 @@ namespace Braterel.Net.Native
 
     /// <summary>
     /// What the network keeps about a peer's signaling connection: its id on the signaling network,
-    /// whether the other side opened it, and when the peer was created (for the timeout).
+    /// whether it is open, and when the peer was created (for the timeout). A connection the other
+    /// side opened (incoming) is open from the start.
     /// </summary>
     public class SignalingInfo
     {
         private ConnectionId mSignalingConnectionId;
-        private bool mIsIncoming;
         private DateTime mCreationTime = DateTime.Now;
         private bool mSignalingConnected;
         private bool mMessageReceived;
@@ -36,13 +36,10 @@ namespace Braterel.Net.Native
         public SignalingInfo(ConnectionId signalingConnectionId, bool isIncoming)
         {
             mSignalingConnectionId = signalingConnectionId;
-            mIsIncoming = isIncoming;
             mSignalingConnected = isIncoming;
         }
 
         public ConnectionId SignalingConnectionId { get { return mSignalingConnectionId; } }
-
-        public bool IsIncoming { get { return mIsIncoming; } }
 
         public DateTime CreationTime { get { return mCreationTime; } }
 
