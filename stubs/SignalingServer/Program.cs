@@ -1,15 +1,17 @@
 // Stand-in for the signaling server that WebsocketNetwork talks to: a small websocket relay on
 // 127.0.0.1 that reads and writes NetworkEvent.ToByteArray/FromByteArray.
 // Start: dotnet run --project stubs/SignalingServer -- <port> [--shared]
-// Clients use the URL ws://127.0.0.1:<port> (path "/").
+// Clients use the URL ws://127.0.0.1:<port> (path "/"). The websockets are served by the
+// framework's System.Net.HttpListener.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
+using System.Net.WebSockets;
 using System.Threading;
+using System.Threading.Tasks;
 
 using Braterel.Net;
-using WebSocketSharp;
-using WebSocketSharp.Server;
 
 namespace SignalingServer
 {
@@ -25,19 +27,33 @@ namespace SignalingServer
             }
             bool shared = Array.IndexOf(args, "--shared") >= 0;
             var relay = new Relay(shared);
-            var server = new WebSocketServer(IPAddress.Loopback, port);
-            server.AddWebSocketService<RelaySession>("/", session => session.Relay = relay);
+            var server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
             server.Start();
             Console.WriteLine("Signaling server listening on ws://127.0.0.1:" + port + (shared ? " (shared addresses)" : ""));
-            Thread.Sleep(Timeout.Infinite);
-            return 0;
+            while (true)
+            {
+                HttpListenerContext context = server.GetContext();
+                if (context.Request.IsWebSocketRequest && context.Request.Url.AbsolutePath == "/")
+                {
+                    Task.Run(async () =>
+                    {
+                        var ws = await context.AcceptWebSocketAsync(null);
+                        await new RelaySession(ws.WebSocket) { Relay = relay }.Run();
+                    });
+                }
+                else
+                {
+                    context.Response.StatusCode = 400;
+                    context.Response.Close();
+                }
+            }
         }
     }
 
     /// <summary>
     /// All state of the server: who listens on which address and which connections join whom.
-    /// Every change happens under one lock because WebSocketSharp calls the sessions on its own
-    /// threads. Without shared addresses a taken address is refused; with them each newcomer is
+    /// Every change happens under one lock because each session receives on its own task. Without shared addresses a taken address is refused; with them each newcomer is
     /// connected with every client already listening there.
     /// </summary>
     public class Relay
@@ -166,7 +182,7 @@ namespace SignalingServer
     /// <summary>
     /// One websocket client. Its fields are only touched under the Relay's lock.
     /// </summary>
-    public class RelaySession : WebSocketBehavior
+    public class RelaySession
     {
         /// <summary>
         /// The other end of a connection and its id there.
@@ -191,12 +207,19 @@ namespace SignalingServer
 
         private short mNextId = FIRST_SERVER_ID;
 
+        private readonly WebSocket mSocket;
+
         /// <summary>
         /// Set by the server when it creates the session.
         /// </summary>
         public Relay Relay;
         public string Address;
         public readonly Dictionary<short, Link> Links = new Dictionary<short, Link>();
+
+        public RelaySession(WebSocket socket)
+        {
+            mSocket = socket;
+        }
 
         public short NextId()
         {
@@ -205,27 +228,59 @@ namespace SignalingServer
 
         public void SendEvent(NetEventType type, short id, object data)
         {
+            var bytes = NetworkEvent.ToByteArray(new NetworkEvent(type, new ConnectionId(id), data));
             try
             {
-                Send(NetworkEvent.ToByteArray(new NetworkEvent(type, new ConnectionId(id), data)));
+                mSocket.SendAsync(new ArraySegment<byte>(bytes), WebSocketMessageType.Binary, true, CancellationToken.None)
+                    .GetAwaiter().GetResult();
             }
-            catch (InvalidOperationException)
+            catch (WebSocketException)
             {
-                // The socket closed meanwhile; its OnClose cleans up.
+                // The socket closed meanwhile; Run cleans up.
             }
         }
 
-        protected override void OnMessage(MessageEventArgs e)
+        /// <summary>
+        /// Hands each binary message to the Relay until the socket closes or fails, then removes
+        /// the client and answers its close.
+        /// </summary>
+        public async Task Run()
         {
-            if (e.IsBinary)
+            var buffer = new byte[8192];
+            var message = new MemoryStream();
+            try
             {
-                Relay.Handle(this, NetworkEvent.FromByteArray(e.RawData));
+                while (true)
+                {
+                    var result = await mSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+                    if (result.MessageType == WebSocketMessageType.Close)
+                    {
+                        break;
+                    }
+                    message.Write(buffer, 0, result.Count);
+                    if (result.EndOfMessage)
+                    {
+                        if (result.MessageType == WebSocketMessageType.Binary)
+                        {
+                            Relay.Handle(this, NetworkEvent.FromByteArray(message.ToArray()));
+                        }
+                        message.SetLength(0);
+                    }
+                }
             }
-        }
-
-        protected override void OnClose(CloseEventArgs e)
-        {
+            catch (WebSocketException)
+            {
+                // The client went away without a close.
+            }
             Relay.Remove(this);
+            try
+            {
+                await mSocket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None);
+            }
+            catch (WebSocketException)
+            {
+            }
+            mSocket.Dispose();
         }
     }
 }

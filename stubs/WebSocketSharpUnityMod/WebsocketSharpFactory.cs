@@ -1,16 +1,18 @@
 // Stand-in for the default websocket library that WebsocketNetwork asks for by name
-// (WebSocketSharpUnityMod.WebsocketSharpFactory): its client hands on to the NuGet package
-// WebSocketSharp-netstandard 1.0.1.
+// (WebSocketSharpUnityMod.WebsocketSharpFactory): its client hands on to the framework's
+// System.Net.WebSockets.ClientWebSocket.
 using System;
+using System.IO;
+using System.Net.WebSockets;
+using System.Threading;
 using System.Threading.Tasks;
 
 using Braterel.Net.Websocket;
-using WebSocketSharp;
 
 namespace WebSocketSharpUnityMod
 {
     /// <summary>
-    /// Creates websocket clients backed by WebSocketSharp.
+    /// Creates websocket clients backed by ClientWebSocket.
     /// </summary>
     public class WebsocketSharpFactory : AWebsocketFactory
     {
@@ -21,8 +23,9 @@ namespace WebSocketSharpUnityMod
     }
 
     /// <summary>
-    /// An IWebsocketClient over WebSocketSharp's WebSocket. Connect returns at once; OnOpen or
-    /// OnError/OnClose follow on WebSocketSharp's threads. Only binary messages are handed on.
+    /// An IWebsocketClient over ClientWebSocket. Connect returns at once; OnOpen or
+    /// OnError/OnClose follow on a pool thread, which then receives. Only binary messages are
+    /// handed on.
     /// </summary>
     public class WebsocketSharpClient : IWebsocketClient
     {
@@ -33,48 +36,79 @@ namespace WebSocketSharpUnityMod
         public event OnMessageCallback OnMessage;
         public event OnCloseCallback OnClose;
 
-        private WebSocket mSocket;
+        private readonly ClientWebSocket mSocket = new ClientWebSocket();
+        private readonly object mSendLock = new object();
 
         public void Connect(string url)
         {
-            mSocket = new WebSocket(url);
-            // Failures reach the user through OnError and OnClose; the library's own log is muted.
-            mSocket.Log.Output = (data, path) => { };
-            mSocket.OnOpen += (s, e) => OnOpen?.Invoke(this);
-            mSocket.OnError += (s, e) => OnError?.Invoke(this, e.Message);
-            mSocket.OnMessage += (s, e) =>
+            Task.Run(() => Run(new Uri(url)));
+        }
+
+        private async Task Run(Uri url)
+        {
+            string reason;
+            var buffer = new byte[8192];
+            var message = new MemoryStream();
+            try
             {
-                if (e.IsBinary)
+                await mSocket.ConnectAsync(url, CancellationToken.None);
+                OnOpen?.Invoke(this);
+                while (true)
                 {
-                    OnMessage?.Invoke(this, e.RawData);
+                    var result = await mSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+                    if (result.MessageType == WebSocketMessageType.Close)
+                    {
+                        reason = (int?)result.CloseStatus + " " + result.CloseStatusDescription;
+                        Dispose();
+                        break;
+                    }
+                    message.Write(buffer, 0, result.Count);
+                    if (result.EndOfMessage)
+                    {
+                        if (result.MessageType == WebSocketMessageType.Binary)
+                        {
+                            OnMessage?.Invoke(this, message.ToArray());
+                        }
+                        message.SetLength(0);
+                    }
                 }
-            };
-            mSocket.OnClose += (s, e) => OnClose?.Invoke(this, e.Code + " " + e.Reason);
-            // WebSocket.ConnectAsync uses delegate BeginInvoke, which .NET Core does not support.
-            var socket = mSocket;
-            Task.Run(() => socket.Connect());
+            }
+            catch (Exception e) when (e is WebSocketException || e is OperationCanceledException || e is ObjectDisposedException)
+            {
+                OnError?.Invoke(this, e.Message);
+                reason = "1006 " + e.Message;
+            }
+            OnClose?.Invoke(this, reason);
         }
 
         /// <summary>
-        /// A socket that is already closing drops the message: its OnClose follows.
+        /// Sends one at a time. A socket that is not open drops the message: its OnClose follows.
         /// </summary>
         public void Send(byte[] data)
         {
             try
             {
-                mSocket.Send(data);
+                lock (mSendLock)
+                {
+                    mSocket.SendAsync(new ArraySegment<byte>(data), WebSocketMessageType.Binary, true, CancellationToken.None)
+                        .GetAwaiter().GetResult();
+                }
             }
-            catch (InvalidOperationException e)
+            catch (Exception e) when (e is WebSocketException || e is InvalidOperationException || e is ObjectDisposedException)
             {
                 OnError?.Invoke(this, e.Message);
             }
         }
 
+        /// <summary>
+        /// Starts the close handshake; a socket that cannot close cleanly is aborted.
+        /// </summary>
         public void Dispose()
         {
-            if (mSocket != null)
+            lock (mSendLock)
             {
-                mSocket.Close();
+                mSocket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None)
+                    .ContinueWith(t => { if (t.IsFaulted) mSocket.Abort(); });
             }
         }
     }
