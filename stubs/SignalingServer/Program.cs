@@ -5,13 +5,13 @@
 // framework's System.Net.HttpListener.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Net.WebSockets;
 using System.Threading;
 using System.Threading.Tasks;
 
 using Braterel.Net;
+using WebSocketSharpUnityMod;
 
 namespace SignalingServer
 {
@@ -53,8 +53,9 @@ namespace SignalingServer
 
     /// <summary>
     /// All state of the server: who listens on which address and which connections join whom.
-    /// Every change happens under one lock because each session receives on its own task. Without shared addresses a taken address is refused; with them each newcomer is
-    /// connected with every client already listening there.
+    /// Every change happens under one lock because each session receives on its own task.
+    /// Without shared addresses a taken address is refused; with them each newcomer is connected
+    /// with every client already listening there.
     /// </summary>
     public class Relay
     {
@@ -246,26 +247,12 @@ namespace SignalingServer
         /// </summary>
         public async Task Run()
         {
-            var buffer = new byte[8192];
-            var message = new MemoryStream();
             try
             {
-                while (true)
+                byte[] message;
+                while ((message = await WebsocketSharpClient.ReceiveBinary(mSocket)) != null)
                 {
-                    var result = await mSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
-                    if (result.MessageType == WebSocketMessageType.Close)
-                    {
-                        break;
-                    }
-                    message.Write(buffer, 0, result.Count);
-                    if (result.EndOfMessage)
-                    {
-                        if (result.MessageType == WebSocketMessageType.Binary)
-                        {
-                            Relay.Handle(this, NetworkEvent.FromByteArray(message.ToArray()));
-                        }
-                        message.SetLength(0);
-                    }
+                    Relay.Handle(this, NetworkEvent.FromByteArray(message));
                 }
             }
             catch (WebSocketException)

@@ -47,31 +47,18 @@ namespace WebSocketSharpUnityMod
         private async Task Run(Uri url)
         {
             string reason;
-            var buffer = new byte[8192];
-            var message = new MemoryStream();
             try
             {
                 await mSocket.ConnectAsync(url, CancellationToken.None);
                 OnOpen?.Invoke(this);
-                while (true)
+                byte[] message;
+                while ((message = await ReceiveBinary(mSocket)) != null)
                 {
-                    var result = await mSocket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
-                    if (result.MessageType == WebSocketMessageType.Close)
-                    {
-                        reason = (int?)result.CloseStatus + " " + result.CloseStatusDescription;
-                        Dispose();
-                        break;
-                    }
-                    message.Write(buffer, 0, result.Count);
-                    if (result.EndOfMessage)
-                    {
-                        if (result.MessageType == WebSocketMessageType.Binary)
-                        {
-                            OnMessage?.Invoke(this, message.ToArray());
-                        }
-                        message.SetLength(0);
-                    }
+                    OnMessage?.Invoke(this, message);
                 }
+                reason = (int?)mSocket.CloseStatus + " " + mSocket.CloseStatusDescription;
+                // Answers the other side's close.
+                Dispose();
             }
             catch (Exception e) when (e is WebSocketException || e is OperationCanceledException || e is ObjectDisposedException)
             {
@@ -79,6 +66,33 @@ namespace WebSocketSharpUnityMod
                 reason = "1006 " + e.Message;
             }
             OnClose?.Invoke(this, reason);
+        }
+
+        /// <summary>
+        /// The next whole binary message, skipping text messages, or null once the other side
+        /// closes. The signaling server stand-in receives with it too.
+        /// </summary>
+        public static async Task<byte[]> ReceiveBinary(WebSocket socket)
+        {
+            var buffer = new byte[8192];
+            var message = new MemoryStream();
+            while (true)
+            {
+                var result = await socket.ReceiveAsync(new ArraySegment<byte>(buffer), CancellationToken.None);
+                if (result.MessageType == WebSocketMessageType.Close)
+                {
+                    return null;
+                }
+                message.Write(buffer, 0, result.Count);
+                if (result.EndOfMessage)
+                {
+                    if (result.MessageType == WebSocketMessageType.Binary)
+                    {
+                        return message.ToArray();
+                    }
+                    message.SetLength(0);
+                }
+            }
         }
 
         /// <summary>
