@@ -115,14 +115,18 @@ namespace WebSocketSharpUnityMod
         }
 
         /// <summary>
-        /// Starts the close handshake; a socket that cannot close cleanly is aborted.
+        /// Starts the close handshake on an open socket; one that is not open (never connected,
+        /// failed or still connecting) or cannot close cleanly is aborted.
         /// </summary>
         public void Dispose()
         {
             lock (mSendLock)
             {
-                mSocket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None)
-                    .ContinueWith(t => { if (t.IsFaulted) mSocket.Abort(); });
+                if (mSocket.State == WebSocketState.Open || mSocket.State == WebSocketState.CloseReceived)
+                    mSocket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, "", CancellationToken.None)
+                        .ContinueWith(t => { if (t.IsFaulted) mSocket.Abort(); });
+                else
+                    mSocket.Abort();
             }
         }
     }

@@ -12,18 +12,23 @@ namespace Braterel.Tests
 {
     public class SignalingTests
     {
-        static readonly Lazy<string> sServer = new Lazy<string>(() => StartServer(false));
-        static readonly Lazy<string> sSharedServer = new Lazy<string>(() => StartServer(true));
+        static readonly Lazy<string> sServer = new Lazy<string>(() => StartServer(false, FreePort()));
+        static readonly Lazy<string> sSharedServer = new Lazy<string>(() => StartServer(true, FreePort()));
 
-        /// <summary>
-        /// Runs the signaling server stand-in in this process on a free loopback port.
-        /// </summary>
-        static string StartServer(bool shared)
+        static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Runs the signaling server stand-in in this process on the loopback port.
+        /// </summary>
+        static string StartServer(bool shared, int port)
+        {
             var args = shared ? new[] { port.ToString(), "--shared" } : new[] { port.ToString() };
             new Thread(() => SignalingServer.Program.Main(args)) { IsBackground = true }.Start();
             for (int i = 0; i < 100; i++)
@@ -57,6 +62,21 @@ namespace Braterel.Tests
                 Assert.Equal("to caller", caller.Find<MessageEventArgs>(CallEventType.Message).Content);
                 listener.Call.Dispose();
                 Assert.True(TestCall.Pump(() => caller.Has(CallEventType.CallEnded), caller));
+            }
+        }
+
+        [Fact]
+        public void ListeningAgainAfterTheServerWasUnreachableSucceeds()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                int port = FreePort();
+                var call = new TestCall(factory, new NetworkConfig { SignalingUrl = "ws://127.0.0.1:" + port });
+                call.Call.Listen("signaling-retry");
+                Assert.True(TestCall.Pump(() => call.Has(CallEventType.ListeningFailed), call));
+                StartServer(false, port);
+                call.Call.Listen("signaling-retry");
+                Assert.True(TestCall.Pump(() => call.Has(CallEventType.WaitForIncomingCall), call));
             }
         }
 
