@@ -27,6 +27,7 @@ namespace Braterel.Tests
             {
                 var audio = new TestCall(factory, null, new NativeMediaConfig { Audio = true, Video = false });
                 Assert.True(TestCall.Pump(() => audio.Has(CallEventType.ConfigurationComplete), audio));
+                audio.Call.Configure(new MediaConfig { Audio = true, Video = false });
 
                 var missing = new TestCall(factory, null, new MediaConfig { Audio = true, Video = true, VideoDeviceName = "no such camera" });
                 Assert.True(TestCall.Pump(() => missing.Events.Count > 0, missing));

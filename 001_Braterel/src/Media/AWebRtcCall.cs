@@ -142,7 +142,7 @@ namespace Braterel.Media
             CheckDisposed();
             // Configure is accepted only from Initialized or Configured, or from InCall when
             // renegotiation is allowed. Every other state throws.
-            if(mState != CallState.Initialized && !mNetworkConfig.AllowRenegotiation)
+            if(mState != CallState.Initialized && mState != CallState.Configured && !mNetworkConfig.AllowRenegotiation)
             {
                 throw new InvalidOperationException("Method can't be used in state " + mState);
             }
