@@ -18,6 +18,8 @@ namespace Braterel.Net.Native
 
         WebsocketConnectionStatus mStatus = WebsocketConnectionStatus.NotConnected;
 
+        // The socket calls in on its own thread: a lock on mConnections guards both lists, the
+        // server status and Cleanup.
         List<ConnectionId> mConnecting = new List<ConnectionId>();
         List<ConnectionId> mConnections = new List<ConnectionId>();
         
@@ -144,13 +146,16 @@ namespace Braterel.Net.Native
         /// </summary>
         void OnWebsocketOnMessage(object sender, byte[] msg)
         {
-            if(mStatus == WebsocketConnectionStatus.Disconnecting || mStatus == WebsocketConnectionStatus.NotConnected)
+            lock (mConnections)
             {
-                SLog.LW("Incoming message dropped due to status " + mStatus, LOGTAG);
-                return;
+                if(mStatus == WebsocketConnectionStatus.Disconnecting || mStatus == WebsocketConnectionStatus.NotConnected)
+                {
+                    SLog.LW("Incoming message dropped due to status " + mStatus, LOGTAG);
+                    return;
+                }
+                NetworkEvent evt = NetworkEvent.FromByteArray(msg);
+                HandleIncomingEvent(evt);
             }
-            NetworkEvent evt = NetworkEvent.FromByteArray(msg);
-            HandleIncomingEvent(evt);
         }
 
         void OnWebsocketOnError(object sender, string e)
@@ -164,52 +169,55 @@ namespace Braterel.Net.Native
 
         void Cleanup()
         {
-            // Guard makes Cleanup run once per connection: the socket's OnClose fired during
-            // WebsocketCleanup re-enters here and returns at once.
-            if(mStatus == WebsocketConnectionStatus.Disconnecting || mStatus == WebsocketConnectionStatus.NotConnected)
+            lock (mConnections)
             {
-                return;
-            }
+                // Guard makes Cleanup run once per connection: the socket's OnClose fired during
+                // WebsocketCleanup re-enters here and returns at once.
+                if(mStatus == WebsocketConnectionStatus.Disconnecting || mStatus == WebsocketConnectionStatus.NotConnected)
+                {
+                    return;
+                }
 
-            // Set before any events are queued so messages arriving during teardown are dropped by
-            // OnWebsocketOnMessage.
-            mStatus = WebsocketConnectionStatus.Disconnecting;
+                // Set before any events are queued so messages arriving during teardown are dropped by
+                // OnWebsocketOnMessage.
+                mStatus = WebsocketConnectionStatus.Disconnecting;
 
-            //notify all pending connections
-            foreach (var id in mConnecting)
-            {
-                EnqueueIncoming(new NetworkEvent(NetEventType.ConnectionFailed, id, null));
-            }
-            mConnecting.Clear();
-            //notify all connected
-            foreach (var id in mConnections)
-            {
-                EnqueueIncoming(new NetworkEvent(NetEventType.Disconnected, id, null));
-            }
-            mConnections.Clear();
+                //notify all pending connections
+                foreach (var id in mConnecting)
+                {
+                    EnqueueIncoming(new NetworkEvent(NetEventType.ConnectionFailed, id, null));
+                }
+                mConnecting.Clear();
+                //notify all connected
+                foreach (var id in mConnections)
+                {
+                    EnqueueIncoming(new NetworkEvent(NetEventType.Disconnected, id, null));
+                }
+                mConnections.Clear();
 
-            if(mServerStatus == WebsocketServerStatus.Starting)
-            {
-                EnqueueIncoming(new NetworkEvent(NetEventType.ServerInitFailed, ConnectionId.INVALID, null));
-            }
-            else if(mServerStatus == WebsocketServerStatus.Online)
-            {
-                EnqueueIncoming(new NetworkEvent(NetEventType.ServerClosed, ConnectionId.INVALID, null));
-            }
-            else if(mServerStatus == WebsocketServerStatus.ShuttingDown)
-            {
-                EnqueueIncoming(new NetworkEvent(NetEventType.ServerClosed, ConnectionId.INVALID, null));
-            }
-            mServerStatus = WebsocketServerStatus.Offline;
+                if(mServerStatus == WebsocketServerStatus.Starting)
+                {
+                    EnqueueIncoming(new NetworkEvent(NetEventType.ServerInitFailed, ConnectionId.INVALID, null));
+                }
+                else if(mServerStatus == WebsocketServerStatus.Online)
+                {
+                    EnqueueIncoming(new NetworkEvent(NetEventType.ServerClosed, ConnectionId.INVALID, null));
+                }
+                else if(mServerStatus == WebsocketServerStatus.ShuttingDown)
+                {
+                    EnqueueIncoming(new NetworkEvent(NetEventType.ServerClosed, ConnectionId.INVALID, null));
+                }
+                mServerStatus = WebsocketServerStatus.Offline;
 
-            // Unsent events are discarded rather than kept for the next socket, since the relay
-            // would not know the ids they refer to.
-            lock (mOutgoingQueue)
-            {
-                mOutgoingQueue.Clear();
+                // Unsent events are discarded rather than kept for the next socket, since the relay
+                // would not know the ids they refer to.
+                lock (mOutgoingQueue)
+                {
+                    mOutgoingQueue.Clear();
+                }
+                WebsocketCleanup();
+                mStatus = WebsocketConnectionStatus.NotConnected;
             }
-            WebsocketCleanup();
-            mStatus = WebsocketConnectionStatus.NotConnected;
         }
         void EnqueueOutgoing(NetworkEvent evt)
         {
@@ -423,17 +431,20 @@ namespace Braterel.Net.Native
                 address = "" + GetRandomKey();
             }
             SLog.L("Listening on " + address);
-            if (mServerStatus == WebsocketServerStatus.Offline)
+            lock (mConnections)
             {
-                // Starting is set before the request is sent so Cleanup reports ServerInitFailed
-                // if the socket drops before the reply.
-                mServerStatus = WebsocketServerStatus.Starting;
-                EnqueueOutgoing(new NetworkEvent(NetEventType.ServerInitialized, ConnectionId.INVALID, address));
-                EnsureServerConnection();
-            }
-            else
-            {
-                EnqueueIncoming(new NetworkEvent(NetEventType.ServerInitFailed, ConnectionId.INVALID, address));
+                if (mServerStatus == WebsocketServerStatus.Offline)
+                {
+                    // Starting is set before the request is sent so Cleanup reports ServerInitFailed
+                    // if the socket drops before the reply.
+                    mServerStatus = WebsocketServerStatus.Starting;
+                    EnqueueOutgoing(new NetworkEvent(NetEventType.ServerInitialized, ConnectionId.INVALID, address));
+                    EnsureServerConnection();
+                }
+                else
+                {
+                    EnqueueIncoming(new NetworkEvent(NetEventType.ServerInitFailed, ConnectionId.INVALID, address));
+                }
             }
         }
 
@@ -450,10 +461,13 @@ namespace Braterel.Net.Native
         {
             SLog.L("Connecting to " + address);
             ConnectionId id = NextConnectionId();
-            mConnecting.Add(id);
-            NetworkEvent evt = new NetworkEvent(NetEventType.NewConnection, id, address);
-            EnqueueOutgoing(evt);
-            EnsureServerConnection();
+            lock (mConnections)
+            {
+                mConnecting.Add(id);
+                NetworkEvent evt = new NetworkEvent(NetEventType.NewConnection, id, address);
+                EnqueueOutgoing(evt);
+                EnsureServerConnection();
+            }
             return id;
         }
         public void Dispose()

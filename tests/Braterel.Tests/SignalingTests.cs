@@ -6,6 +6,7 @@ using System.Threading;
 using Braterel.Media;
 using Braterel.Media.Native;
 using Braterel.Net;
+using Braterel.Net.Native;
 using Xunit;
 
 namespace Braterel.Tests
@@ -77,6 +78,28 @@ namespace Braterel.Tests
                 StartServer(false, port);
                 call.Call.Listen("signaling-retry");
                 Assert.True(TestCall.Pump(() => call.Has(CallEventType.WaitForIncomingCall), call));
+            }
+        }
+
+        [Fact]
+        public void ConnectsWhileTheSocketFailsAreEachReportedOnce()
+        {
+            var network = new WebsocketNetwork("ws://127.0.0.1:" + FreePort());
+            NetworkEvent evt;
+            // A first attempt fails alone; later ones fail on the socket's thread while this one
+            // goes on connecting.
+            foreach (int count in new[] { 1, 20000 })
+            {
+                for (int i = 0; i < count; i++)
+                    network.Connect("signaling-unreachable");
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                while (network.Status != WebsocketConnectionStatus.NotConnected && clock.Elapsed < TimeSpan.FromSeconds(15))
+                    Thread.Sleep(5);
+                int failed = 0;
+                while (network.Dequeue(out evt))
+                    if (evt.Type == NetEventType.ConnectionFailed)
+                        failed++;
+                Assert.Equal(count, failed);
             }
         }
 
