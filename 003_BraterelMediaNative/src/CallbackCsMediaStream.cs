@@ -109,12 +109,13 @@ namespace Braterel.Media.Native
 
     /// <summary>
     /// Double buffer between the frame callback and the reader: one slot is being read while the
-    /// other takes the next frame.
+    /// other takes the next frame. mHasNew is volatile, so each side sees the slot and mSlotInUse
+    /// as the other side left them before it changed mHasNew.
     /// </summary>
     public class FrameBuffer
     {
         private int mSlotInUse = 0;
-        private bool mHasNew = false;
+        private volatile bool mHasNew = false;
         private FramePixelFormat format;
         RawFrame[] mSlot = new RawFrame[2];
 

@@ -78,7 +78,14 @@ namespace Braterel.Media.Native
         #endregion
         protected virtual void OnAddStream(RTCMediaStream stream)
         {
-            // A later stream replaces the earlier one without unhooking its callbacks.
+            // A later stream replaces the earlier one, which is unhooked and released first.
+            if (mRemoteStream != null)
+            {
+                mRemoteStream.OnFrame = null;
+                if (mAudioBuffer != null)
+                    mRemoteStream.UnregisterAudioCallback(mAudioBuffer);
+                mRemoteStream.Dispose();
+            }
             mRemoteStream = stream;
             
             mRemoteStream.OnFrame = RemoteStream_OnFrame;

@@ -721,9 +721,10 @@ namespace Braterel.Media
         {
             // Runs synchronously on the thread calling Update. A handler may dispose this object,
             // which is why callers recheck mIsDisposed.
-            if (mCallEvent != null)
+            var handler = mCallEvent;
+            if (handler != null)
             {
-                mCallEvent(this, args);
+                handler(this, args);
             }
         }
         private void OnConfigurationComplete()

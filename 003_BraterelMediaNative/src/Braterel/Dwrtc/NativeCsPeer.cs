@@ -123,15 +123,16 @@ namespace Braterel.Dwrtc
 				}
 				else
 				{
-					// For unknown content csev stays null, and handlers are still invoked with
-					// null below.
+					// Unknown content is logged and the event dropped; handlers never get null.
 					SLog.LW("Unexpected event of type " + cs_type + " content " + content + " received. No C# version of this event added yet! Event dropped.");
+					continue;
 				}
 
 				
 				//notfiy app/callback
-				if(mEventHandler != null)
-					mEventHandler(csev);
+				var handler = mEventHandler;
+				if(handler != null)
+					handler(csev);
 				else
 					SLog.LW("Event of type " + cs_type + " dropped. No event handler set.");
 			}
