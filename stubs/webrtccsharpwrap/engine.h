@@ -1,5 +1,5 @@
 // Stand-in for the native WebRTC engine library "webrtccsharpwrap" that the C# SWIG binding in
-// 004_WebRtcCSharp loads with DllImport. This header is the plain engine core: pictures, virtual
+// WebRtcCSharp loads with DllImport. This header is the plain engine core: pictures, virtual
 // video devices, media streams and peers joined over TCP on 127.0.0.1. No codecs, no ICE, no
 // threads. exports.cpp puts the C entry points of the binding on top of it.
 #pragma once

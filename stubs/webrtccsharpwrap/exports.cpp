@@ -1,5 +1,5 @@
 // Stand-in for the native WebRTC engine library "webrtccsharpwrap": the C entry points that the C#
-// SWIG binding in 004_WebRtcCSharp (WebRtcSwigPINVOKE.cs) calls, only those the project reaches.
+// SWIG binding in WebRtcCSharp (WebRtcSwigPINVOKE.cs) calls, only those the project reaches.
 // Conventions: an `XRef` handle is a heap-held shared reference (get() gives the raw X*, null
 // for an empty ref); C# bool is a 4-byte int; strings come in as UTF-8 and go out malloc'ed.
 #include <cstdlib>
