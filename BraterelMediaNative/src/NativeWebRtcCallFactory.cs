@@ -81,9 +81,9 @@ namespace Braterel.Media.Native
         /// </summary>
         public virtual IMediaNetwork CreateMediaNetwork(NetworkConfig config)
         {
-            var config2 = new SignalingConfig(new WebsocketNetwork(config.SignalingUrl));
-            config2.KeepSignalingAlive = config.AllowRenegotiation;
-            return CreateMediaNetwork(config2, config.IceServers.ToArray());
+            var signalingConfig = new SignalingConfig(new WebsocketNetwork(config.SignalingUrl));
+            signalingConfig.KeepSignalingAlive = config.AllowRenegotiation;
+            return CreateMediaNetwork(signalingConfig, config.IceServers.ToArray());
         }
         
         public virtual IMediaNetwork CreateMediaNetwork(SignalingConfig conf, IceServer[] iceServers)
@@ -102,8 +102,7 @@ namespace Braterel.Media.Native
             var apr = mNetworkFactory.NativeFactory.CreateAsyncPeer(config);
             if(apr != null && apr.get() != null)
             {
-                var foo = new NativeCsPeer(apr);
-                return foo;
+                return new NativeCsPeer(apr);
             }
             return null;
         }
@@ -116,8 +115,7 @@ namespace Braterel.Media.Native
             var psr =  mNetworkFactory.NativeFactory.CreatePollingMediaStream(constraints);
             if(psr != null && psr.get() != null)
             {
-                var foo =  new NativeCsMediaStream(psr);
-                return foo;
+                return new NativeCsMediaStream(psr);
             }
             return null;
         }

@@ -428,7 +428,7 @@ namespace Braterel.Net.Native
         {
             if(address == null)
             {
-                address = "" + GetRandomKey();
+                address = GetRandomKey();
             }
             SLog.L("Listening on " + address);
             lock (mConnections)

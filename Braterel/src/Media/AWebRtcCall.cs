@@ -290,7 +290,7 @@ namespace Braterel.Media
             int cnt = System.Text.Encoding.Unicode.GetByteCount(message);
             int buffSize = cnt + 1;
             byte[] buffer = new byte[buffSize];
-            var written = System.Text.Encoding.Unicode.GetBytes(
+            System.Text.Encoding.Unicode.GetBytes(
                 message, 0, message.Length, buffer, 1);
             buffer[0] = MESSAGE_TYPE_STRING;
             return buffer;
@@ -326,10 +326,10 @@ namespace Braterel.Media
             {
                 return;
             }
-            var data2 = AWebRtcCall.PackDataMsg(data);
+            var packed = AWebRtcCall.PackDataMsg(data);
             foreach (var id in mConnectionIds)
             {
-                mNetwork.SendData(id, data2, 0, data2.Length, reliable);
+                mNetwork.SendData(id, packed, 0, packed.Length, reliable);
             }
         }
         public bool Send(byte[] data, bool reliable, ConnectionId id)
@@ -339,8 +339,8 @@ namespace Braterel.Media
             {
                 return false;
             }
-            var data2 = AWebRtcCall.PackDataMsg(data);
-            return mNetwork.SendData(id, data2, 0, data2.Length, reliable);
+            var packed = AWebRtcCall.PackDataMsg(data);
+            return mNetwork.SendData(id, packed, 0, packed.Length, reliable);
         }
 
         private static bool IsDataMsg(byte[] data)
@@ -428,7 +428,7 @@ namespace Braterel.Media
                 }
             }
 
-            NetworkEvent evt = new NetworkEvent();
+            NetworkEvent evt;
             // mNetwork is rechecked on each pass because event handlers run in between.
             while (mNetwork != null && mNetwork.Dequeue(out evt))
             {
@@ -496,9 +496,7 @@ namespace Braterel.Media
 
         protected virtual void HandleNetworkEvent(NetworkEvent evt)
         {
-            NetEventType evtType = evt.Type;
-
-            switch (evtType)
+            switch (evt.Type)
             {
                 case NetEventType.NewConnection:
                     //accept new incoming connection

@@ -96,7 +96,7 @@ namespace Braterel.Dwrtc
 			while((ev = mPeer.DequeueEvent()) != null)
 			{
 				//Turn an async event into a sync event
-				CsPeerEventType cs_type = (CsPeerEventType)((uint)(ev.GetEventType()));
+				CsPeerEventType cs_type = (CsPeerEventType)ev.GetEventType();
 				CsPeerEventArgs csev = null;
 				
 				var content = ev.GetContentType();
@@ -117,7 +117,7 @@ namespace Braterel.Dwrtc
 				}
 				else if(content == AsyncPeerEventContentType.ACET_DataChannel)
 				{
-					// Data channel events always use the NewDataChannel type, whatever native type
+					// Data channel events always use the DataChannel type, whatever native type
 					// was reported.
 					csev = new CsPeerEventDataChannelArgs(CsPeerEventType.DataChannel, ev.GetDataChannel());
 				}
