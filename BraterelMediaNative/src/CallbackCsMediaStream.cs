@@ -165,7 +165,7 @@ namespace Braterel.Media.Native
             int w = frame.GetWidth();
             int h = frame.GetHeight();
             // The pixel format used for every format other than ABGR.
-            var webrtcFormat = (WebRtcCSharp.VideoType)9;
+            var webrtcFormat = WebRtcCSharp.VideoType.kYUY2;
 
             var pixelsNeeded = frame.CalculateByteSize(webrtcFormat);
             if (mSlot[slot] == null || mSlot[slot].Width != w || mSlot[slot].Height != h || mSlot[slot].Buffer == null || mSlot[slot].Buffer.Length != pixelsNeeded)
@@ -201,8 +201,7 @@ namespace Braterel.Media.Native
                     mSlotInUse = 0;
 
                 mHasNew = false;
-                RawFrame svg = mSlot[mSlotInUse];
-                return svg;
+                return mSlot[mSlotInUse];
             }
             return null;
         }

@@ -82,7 +82,7 @@ namespace SignalingServer
                         mListeners.TryGetValue(address, out there);
                         if (client.Address != null || (there != null && !mShared))
                         {
-                            client.SendEvent(NetEventType.ServerInitFailed, -1, address);
+                            client.SendEvent(NetEventType.ServerInitFailed, ConnectionId.INVALID.id, address);
                             break;
                         }
                         if (there == null)
@@ -91,7 +91,7 @@ namespace SignalingServer
                             mListeners[address] = there;
                         }
                         client.Address = address;
-                        client.SendEvent(NetEventType.ServerInitialized, -1, address);
+                        client.SendEvent(NetEventType.ServerInitialized, ConnectionId.INVALID.id, address);
                         foreach (var other in there)
                         {
                             Join(client, client.NextId(), other);
@@ -132,7 +132,7 @@ namespace SignalingServer
                         break;
                     case NetEventType.ServerClosed:
                         StopListening(client);
-                        client.SendEvent(NetEventType.ServerClosed, -1, null);
+                        client.SendEvent(NetEventType.ServerClosed, ConnectionId.INVALID.id, null);
                         break;
                 }
             }
